@@ -1,0 +1,93 @@
+/*
+ * Builds System.Text.Json serialization metadata at compile time for every model the client reads
+ * or writes, including API response envelopes, proxy-core configuration pieces, traffic data and a
+ * few plain collections. A type gets generated metadata only if it is listed on the context below.
+ * Each closed ApiResponse<T> is a separate type, so a new payload type needs both its own entry
+ * and its wrapped entry. One set of options, set on the context, governs all of them.
+ */
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Collections.Generic;
+using AlvoRa.Core;
+
+namespace AlvoRa.Models;
+
+// Options apply to every listed type: a member named UserId without its own name attribute maps to
+// "userId" both ways, a member whose value is null is left out when writing but still read if
+// present, and written output is indented. Values typed as object, as in Dictionary<string,
+// object>, are written by their runtime type, so that type needs its own entry here too.
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull, WriteIndented = true)]
+[JsonSerializable(typeof(ApiResponse<LoginResponse>))]
+[JsonSerializable(typeof(ApiResponse<UserMeResponse>))]
+[JsonSerializable(typeof(ApiResponse<NodesStatusResponse>))]
+[JsonSerializable(typeof(ApiResponse<NodeStatistics>))]
+[JsonSerializable(typeof(ApiResponse<ProductsResponse>))]
+[JsonSerializable(typeof(ApiResponse<OrdersResponse>))]
+[JsonSerializable(typeof(ApiResponse<CreateOrderResponse>))]
+[JsonSerializable(typeof(ApiResponse<PayOrderResponse>))]
+[JsonSerializable(typeof(ApiResponse<InvitationCodeInfo>))]
+[JsonSerializable(typeof(ApiResponse<InvitationsResponse>))]
+[JsonSerializable(typeof(ApiResponse<InvitationStatistics>))]
+[JsonSerializable(typeof(ApiResponse<bool>))]
+[JsonSerializable(typeof(ApiResponse<object>))]
+
+[JsonSerializable(typeof(LoginResponse))]
+[JsonSerializable(typeof(UserMeResponse))]
+[JsonSerializable(typeof(UserInfoData))]
+[JsonSerializable(typeof(UserSubscribeData))]
+[JsonSerializable(typeof(V2rayPatterns))]
+
+[JsonSerializable(typeof(NodesStatusResponse))]
+[JsonSerializable(typeof(NodeStatusInfo))]
+[JsonSerializable(typeof(NodeStatistics))]
+
+[JsonSerializable(typeof(ProductsResponse))]
+[JsonSerializable(typeof(ProductInfo))]
+[JsonSerializable(typeof(PaymentMethod))]
+
+[JsonSerializable(typeof(OrdersResponse))]
+[JsonSerializable(typeof(OrderInfo))]
+[JsonSerializable(typeof(CreateOrderResponse))]
+
+[JsonSerializable(typeof(PayOrderResponse))]
+[JsonSerializable(typeof(PaymentApiResult))]
+
+[JsonSerializable(typeof(InvitationCodeInfo))]
+[JsonSerializable(typeof(InvitationsResponse))]
+[JsonSerializable(typeof(InvitationRecord))]
+[JsonSerializable(typeof(InvitationStatistics))]
+
+[JsonSerializable(typeof(VMessConfig))]
+
+[JsonSerializable(typeof(SingboxConfig))]
+[JsonSerializable(typeof(SingboxLog))]
+[JsonSerializable(typeof(SingboxDns))]
+[JsonSerializable(typeof(SingboxDnsServer))]
+[JsonSerializable(typeof(SingboxDnsRule))]
+[JsonSerializable(typeof(SingboxInbound))]
+[JsonSerializable(typeof(SingboxOutbound))]
+[JsonSerializable(typeof(SingboxTransport))]
+[JsonSerializable(typeof(SingboxTls))]
+[JsonSerializable(typeof(SingboxUtls))]
+[JsonSerializable(typeof(SingboxReality))]
+[JsonSerializable(typeof(SingboxObfs))]
+[JsonSerializable(typeof(SingboxMultiplex))]
+[JsonSerializable(typeof(SingboxRoute))]
+[JsonSerializable(typeof(SingboxDomainResolver))]
+[JsonSerializable(typeof(SingboxRouteRule))]
+[JsonSerializable(typeof(SingboxRuleSet))]
+[JsonSerializable(typeof(SingboxExperimental))]
+[JsonSerializable(typeof(SingboxCacheFile))]
+[JsonSerializable(typeof(SingboxClashApi))]
+
+[JsonSerializable(typeof(TrafficData))]
+
+[JsonSerializable(typeof(Dictionary<string, string>))]
+[JsonSerializable(typeof(Dictionary<string, int>))]
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(List<string>))]
+[JsonSerializable(typeof(List<int>))]
+[JsonSerializable(typeof(List<object>))]
+public partial class AppJsonContext : JsonSerializerContext
+{
+}

@@ -1,0 +1,85 @@
+/*
+ * Declares a System.Text.Json source-generation context, so serialization metadata for every
+ * listed type is generated at compile time rather than found by reflection at run time. Callers
+ * pass AppJsonContext.Default, or one of its generated type properties, to JsonSerializer. A type
+ * that is not listed here, including each closed generic such as ApiResponse<bool>, has no
+ * metadata in this context and cannot be read or written through it. When adding a new API
+ * response or config shape, its own attribute line must be added too.
+ */
+using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace AlvoRa.Models
+{
+    // The camel-case policy renames properties, so a property named UserInfo becomes "userInfo" in
+    // JSON, but it leaves dictionary keys unchanged because no key policy is set. Skipping nulls
+    // applies only when writing; on reading, a missing property keeps its default value. When
+    // deserialized, object-typed values, such as those in Dictionary<string, object>, List<object>
+    // or ApiResponse<object>, come back as JsonElement instances, not as typed models.
+    [JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull, WriteIndented = true)]
+    [JsonSerializable(typeof(ApiResponse<LoginResponse>))]
+    [JsonSerializable(typeof(ApiResponse<UserMeResponse>))]
+    [JsonSerializable(typeof(ApiResponse<NodesStatusResponse>))]
+    [JsonSerializable(typeof(ApiResponse<NodeStatistics>))]
+    [JsonSerializable(typeof(ApiResponse<ProductsResponse>))]
+    [JsonSerializable(typeof(ApiResponse<OrdersResponse>))]
+    [JsonSerializable(typeof(ApiResponse<CreateOrderResponse>))]
+    [JsonSerializable(typeof(ApiResponse<PayOrderResponse>))]
+    [JsonSerializable(typeof(ApiResponse<InvitationCodeInfo>))]
+    [JsonSerializable(typeof(ApiResponse<InvitationsResponse>))]
+    [JsonSerializable(typeof(ApiResponse<InvitationStatistics>))]
+    [JsonSerializable(typeof(ApiResponse<bool>))]
+    [JsonSerializable(typeof(ApiResponse<object>))]
+    [JsonSerializable(typeof(LoginResponse))]
+    [JsonSerializable(typeof(UserMeResponse))]
+    [JsonSerializable(typeof(UserInfoData))]
+    [JsonSerializable(typeof(UserSubscribeData))]
+    [JsonSerializable(typeof(V2rayPatterns))]
+    [JsonSerializable(typeof(NodesStatusResponse))]
+    [JsonSerializable(typeof(NodeStatusInfo))]
+    [JsonSerializable(typeof(NodeStatistics))]
+    [JsonSerializable(typeof(ProductsResponse))]
+    [JsonSerializable(typeof(ProductInfo))]
+    [JsonSerializable(typeof(PaymentMethod))]
+    [JsonSerializable(typeof(OrdersResponse))]
+    [JsonSerializable(typeof(OrderInfo))]
+    [JsonSerializable(typeof(CreateOrderResponse))]
+    [JsonSerializable(typeof(PayOrderResponse))]
+    [JsonSerializable(typeof(PaymentApiResult))]
+    [JsonSerializable(typeof(InvitationCodeInfo))]
+    [JsonSerializable(typeof(InvitationsResponse))]
+    [JsonSerializable(typeof(InvitationRecord))]
+    [JsonSerializable(typeof(InvitationStatistics))]
+    [JsonSerializable(typeof(VMessConfig))]
+    [JsonSerializable(typeof(SingboxConfig))]
+    [JsonSerializable(typeof(SingboxLog))]
+    [JsonSerializable(typeof(SingboxDns))]
+    [JsonSerializable(typeof(SingboxDnsServer))]
+    [JsonSerializable(typeof(SingboxDnsRule))]
+    [JsonSerializable(typeof(SingboxInbound))]
+    [JsonSerializable(typeof(SingboxOutbound))]
+    [JsonSerializable(typeof(SingboxTransport))]
+    [JsonSerializable(typeof(SingboxTls))]
+    [JsonSerializable(typeof(SingboxUtls))]
+    [JsonSerializable(typeof(SingboxReality))]
+    [JsonSerializable(typeof(SingboxObfs))]
+    [JsonSerializable(typeof(SingboxMultiplex))]
+    [JsonSerializable(typeof(SingboxRoute))]
+    [JsonSerializable(typeof(SingboxDomainResolver))]
+    [JsonSerializable(typeof(SingboxRouteRule))]
+    [JsonSerializable(typeof(SingboxRuleSet))]
+    [JsonSerializable(typeof(SingboxExperimental))]
+    [JsonSerializable(typeof(SingboxCacheFile))]
+    [JsonSerializable(typeof(SingboxClashApi))]
+    [JsonSerializable(typeof(AlvoRa.Core.TrafficData))]
+    [JsonSerializable(typeof(Dictionary<string, string>))]
+    [JsonSerializable(typeof(Dictionary<string, int>))]
+    [JsonSerializable(typeof(Dictionary<string, object>))]
+    [JsonSerializable(typeof(List<string>))]
+    [JsonSerializable(typeof(List<int>))]
+    [JsonSerializable(typeof(List<object>))]
+    public partial class AppJsonContext : JsonSerializerContext
+    {
+    }
+}
